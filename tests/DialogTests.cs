@@ -112,7 +112,7 @@ namespace MBNDownloadUI.Tests
 
             Assert.Equal("report text", Find<RichTextBox>(dialog, "RichTextBoxReport").Text);
             Assert.Equal(Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.CommonApplicationData), "Talvavan\\PCAT\\Temp\\sample.xml"), textBoxFile.Text);
-            Show(dialog, () => SaveAs(dialog, "sample.xml", file));
+            Show(dialog, () => SaveAs(dialog, file));
             Assert.Equal("report text" + Environment.NewLine, File.ReadAllText(file));
             Assert.Equal(file, textBoxFile.Text);
         }
@@ -130,7 +130,7 @@ namespace MBNDownloadUI.Tests
             Console.SetError(log);
             try
             {
-                Show(dialog, () => SaveAs(dialog, "sample.xml", file));
+                Show(dialog, () => SaveAs(dialog, file));
             }
             finally
             {
@@ -188,7 +188,7 @@ namespace MBNDownloadUI.Tests
         /// <summary>
         /// Presses SAVE and answers the file dialog with the given file
         /// </summary>
-        private static void SaveAs(Form dialog, string defaultName, string file)
+        private static void SaveAs(ValidationReport dialog, string file)
         {
             Timer timer = new Timer() { Interval = 100 };
             timer.Tick += delegate
@@ -197,7 +197,7 @@ namespace MBNDownloadUI.Tests
                 if (fileDialog != null)
                 {
                     timer.Stop();
-                    fileDialog.Controls.OfType<ComboBox>().Single(combo => combo.Text == defaultName).Text = file;
+                    fileDialog.Controls.OfType<ComboBox>().Single(combo => combo.Text == dialog.MbnDescription + ".xml").Text = file;
                     fileDialog.Controls.OfType<Button>().Single(button => button.Text == "Save").PerformClick();
                 }
             };
