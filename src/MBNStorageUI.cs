@@ -159,6 +159,7 @@ namespace Talvavan.MBNDownloadUI
         /// <param name="e">event required to be handled</param>
         protected override void OnVisibleChanged(EventArgs e)
         {
+            base.OnVisibleChanged(e);
             // This reports the current type each time the dialog is shown, so the caller is in
             // step even if the user never changes the selection.
             if (this.Visible && this.notifyChangeMBNType != null)

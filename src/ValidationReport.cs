@@ -37,7 +37,7 @@ namespace Talvavan.MBNDownloadUI
         {
             try
             {
-                var saveFileDialog = new SaveFileDialog()
+                using (var saveFileDialog = new SaveFileDialog()
                 {
                     Title = "Save MBN Validation Report",
                     InitialDirectory = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.CommonApplicationData),
@@ -46,21 +46,24 @@ namespace Talvavan.MBNDownloadUI
                     DefaultExt = "xml",
                     RestoreDirectory = true,
                     FileName = MbnDescription + ".xml"
-                };
-                if (saveFileDialog.ShowDialog() == DialogResult.OK)
+                })
                 {
-                    // Set before the write, so the chosen path stays shown even if writing fails.
-                    TextBoxFile.Text = saveFileDialog.FileName;
-                    // Overwrites any existing file and writes the report text as-is plus a
-                    // trailing newline.
-                    using (StreamWriter sw = new StreamWriter(saveFileDialog.FileName))
-                        sw.WriteLine(RichTextBoxReport.Text);
+                    if (saveFileDialog.ShowDialog() == DialogResult.OK)
+                    {
+                        // Set before the write, so the chosen path stays shown even if writing fails.
+                        TextBoxFile.Text = saveFileDialog.FileName;
+                        // Overwrites any existing file and writes the report text as-is plus a
+                        // trailing newline.
+                        using (StreamWriter sw = new StreamWriter(saveFileDialog.FileName))
+                            sw.WriteLine(RichTextBoxReport.Text);
+                    }
                 }
             }
             catch (Exception Ex)
             {
-                // Errors are only logged, with no message to the user.
+                // Errors are logged, and the user is told before the dialog closes.
                 Logger.LogException(Ex, "Failed to save MBN Validation Report");
+                MessageBox.Show(this, Ex.Message, "Failed to save MBN Validation Report", MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
             // Runs after a save, a cancel or a logged failure alike, so the dialog always closes
             // once Save is pressed.

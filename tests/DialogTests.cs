@@ -118,15 +118,27 @@ namespace MBNDownloadUI.Tests
         }
 
         /// <summary>
-        /// J4: a failed write is logged and the dialog still closes, and so does the title bar's close button
+        /// J4: a failed write is logged, the user is told and the dialog still closes, and so does the title bar's close button
         /// </summary>
         [Fact]
-        public void FailedSaveIsLoggedAndTheDialogCloses()
+        public void FailedSaveIsLoggedToldAndTheDialogCloses()
         {
             ValidationReport dialog = new ValidationReport("report text", "sample");
             string file = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString(), "saved.xml");
             StringWriter log = new StringWriter();
             TextWriter standardError = Console.Error;
+            bool told = false;
+            Timer answer = new Timer() { Interval = 100 };
+            answer.Tick += delegate
+            {
+                Form message = Application.OpenForms.Cast<Form>().FirstOrDefault(form => form.Text == "Failed to save MBN Validation Report");
+                if (message != null)
+                {
+                    told = true;
+                    message.Close();
+                }
+            };
+            answer.Start();
             Console.SetError(log);
             try
             {
@@ -135,8 +147,10 @@ namespace MBNDownloadUI.Tests
             finally
             {
                 Console.SetError(standardError);
+                answer.Dispose();
             }
             Assert.StartsWith("Failed to save MBN Validation Report: System.IO.DirectoryNotFoundException", log.ToString());
+            Assert.True(told, "the user was not told that the report was not saved");
             Assert.Equal(file, Find<TextBox>(dialog, "TextBoxFile").Text);
 
             ValidationReport closed = new ValidationReport("report text", "sample");
