@@ -195,7 +195,7 @@ namespace Talvavan.MBNDownloadUI
             this.Controls.Add(this.SelectSubIdPanel);
             this.Controls.Add(this.SelectSubIdCancel);
             this.Controls.Add(this.SelectSubIdOK);
-            this.Font = new System.Drawing.Font("Roboto", 10F, ((System.Drawing.FontStyle)((System.Drawing.FontStyle.Regular | System.Drawing.FontStyle.Regular))), System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.Font = new System.Drawing.Font("Roboto", 10F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.FormBorderStyle = FormBorderStyle.FixedToolWindow;
             this.Margin = new System.Windows.Forms.Padding(4);
             this.MaximizeBox = false;
