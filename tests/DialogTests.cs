@@ -18,7 +18,7 @@ namespace MBNDownloadUI.Tests
     public class DialogTests
     {
         /// <summary>
-        /// J1: the figures are shown and CLOSE ends the dialog with OK
+        /// The figures are shown and CLOSE ends the dialog with OK
         /// </summary>
         [Fact]
         public void StorageFiguresAreShownAndCloseEndsWithOk()
@@ -33,7 +33,7 @@ namespace MBNDownloadUI.Tests
         }
 
         /// <summary>
-        /// J2: the list holds both configurations, the first chosen, and a choice is reported
+        /// The list holds both configurations, the first chosen, and a choice is reported
         /// </summary>
         [Fact]
         public void ChosenConfigurationIsReported()
@@ -50,7 +50,7 @@ namespace MBNDownloadUI.Tests
         }
 
         /// <summary>
-        /// J2: a null callback leaves the set one, and showing the dialog reports the current configuration
+        /// A null callback leaves the set one, and showing the dialog reports the current configuration
         /// </summary>
         [Fact]
         public void NullCallbackKeepsTheSetOneAndShowingReports()
@@ -66,7 +66,7 @@ namespace MBNDownloadUI.Tests
         }
 
         /// <summary>
-        /// J3: the name is shown, and the chosen id comes back after OK
+        /// The name is shown, and the chosen id comes back after OK
         /// </summary>
         [Fact]
         public void ChosenSubscriptionIdComesBackAfterOk()
@@ -81,7 +81,7 @@ namespace MBNDownloadUI.Tests
         }
 
         /// <summary>
-        /// J3: a second name replaces the first, and Cancel resets an earlier choice and the label
+        /// A second name replaces the first, and Cancel resets an earlier choice and the label
         /// </summary>
         [Fact]
         public void CancelResetsAnEarlierChoice()
@@ -101,7 +101,7 @@ namespace MBNDownloadUI.Tests
         }
 
         /// <summary>
-        /// J4: the report and the default path are shown, and SAVE writes the report to the chosen file
+        /// The report and the default path are shown, and SAVE writes the report to the chosen file
         /// </summary>
         [Fact]
         public void SaveWritesTheReportToTheChosenFile()
@@ -118,7 +118,7 @@ namespace MBNDownloadUI.Tests
         }
 
         /// <summary>
-        /// J4: a failed write is logged, the user is told and the dialog still closes, and so does the title bar's close button
+        /// A failed write is logged, the user is told and the dialog still closes, and so does the title bar's close button
         /// </summary>
         [Fact]
         public void FailedSaveIsLoggedToldAndTheDialogCloses()
